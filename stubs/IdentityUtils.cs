@@ -22,7 +22,11 @@ namespace OblaVo.Bacchus.Security.Common
             return mCurrentConnectionInfo;
         }
 
+        #region Attributes
+
         private static string mCurrentUserName;
         private static ConnectionInfo mCurrentConnectionInfo;
+
+        #endregion
     }
 }
